@@ -1,0 +1,82 @@
+using System;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Xml.XPath;
+using Twitterizer;
+using Simple_Twitter_Client.Models;
+
+namespace Simple_Twitter_Client.Controllers
+{
+    [HandleError]
+    public class HomeController : Controller
+    {
+        //
+        // GET: /Home/
+
+        public ActionResult Index()
+        {
+            OAuthTokens tokens = OAuth();
+
+            TwitterResponse<TwitterStatusCollection> response = TwitterTimeline.HomeTimeline(tokens, new TimelineOptions() { Page = 4, Count = 20 });
+
+            int count = 0;
+            foreach (TwitterStatus status in response.ResponseObject)
+            {
+                ViewData["text" + count] = status.Text.Replace('\u0023', '\u003D');
+                ViewData["name" + count] = status.User.Name;
+                ViewData["pic" + count] = status.User.ProfileImageLocation;
+                count++;
+            }
+            return View();
+        }
+
+        public RedirectResult Store(string name, string text, string pic)
+        {
+            stored_tweets_dbEntities db = new stored_tweets_dbEntities();
+            tweet t = new tweet();
+            t.tweet_text = text;
+            t.tweet_user_name = name;
+            t.tweet_user_pic = pic;
+            db.AddTotweets(t);
+            db.SaveChanges();
+
+            return Redirect("/Home/index");
+        }
+
+        public ActionResult StoredTweets()
+        {
+            stored_tweets_dbEntities db = new stored_tweets_dbEntities();
+            int count = db.tweets.ToList().Count;
+            for (int i = 0; i < count; i++)
+            {
+                ViewData["user_name" + i] = db.tweets.ToList()[i].tweet_user_name;
+                ViewData["user_pic" + i] = db.tweets.ToList()[i].tweet_user_pic;
+                ViewData["text" + i] = db.tweets.ToList()[i].tweet_text;     
+            }
+            ViewData["count"] = count;
+
+            return View();
+        }
+
+        public static OAuthTokens OAuth()
+        {
+            OAuthTokens tokens = new OAuthTokens();
+            tokens.AccessToken = "XXXXXXXX-XXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXX";
+            tokens.AccessTokenSecret = "XXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXX";
+            tokens.ConsumerKey = "XXXXXXXXXXXXXXXXXXXXXX";
+            tokens.ConsumerSecret = "XXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXX";
+            return tokens;
+        }
+
+        public ActionResult tweet(string status)
+        {
+            OAuthTokens tokens = OAuth();
+            TwitterResponse<TwitterStatus> response = TwitterStatus.Update(tokens, status);
+            return Redirect("/Home/index");            
+        }
+    }
+}

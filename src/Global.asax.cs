@@ -1,0 +1,17 @@
+using System.Web;
+using System.Web.Security;
+using System.Web.Routing;
+using System.Web.Mvc;
+
+namespace Simple_Twitter_Client
+{
+    public partial class MvcApplication : System.Web.HttpApplication
+    {
+        protected void Application_Start()
+        {
+            AreaRegistration.RegisterAllAreas();
+
+            RegisterRoutes(RouteTable.Routes);
+        }
+    }
+}
