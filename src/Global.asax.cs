@@ -13,5 +13,10 @@ namespace Simple_Twitter_Client
 
             RegisterRoutes(RouteTable.Routes);
         }
+
+        public static void RegisterRoutes(RouteCollection routes)
+        {
+            routes.MapRoute("Default", "{controller}/{action}/{id}", new { controller = "Home", action = "Index", id = UrlParameter.Optional });
+        }
     }
 }

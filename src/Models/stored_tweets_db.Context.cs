@@ -1,7 +1,7 @@
 namespace Simple_Twitter_Client.Models
 {
-    using System.Data.Objects;
-    using System.Data.EntityClient;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.EntityClient;
     
     public partial class stored_tweets_dbEntities : ObjectContext
     {

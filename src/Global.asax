@@ -1,0 +1,1 @@
+<%@ Application Inherits="Simple_Twitter_Client.MvcApplication" Language="C#" %>
