@@ -21,10 +21,11 @@ namespace Simple_Twitter_Client.Controllers
         {
             OAuthTokens tokens = OAuth();
 
-            TwitterResponse<TwitterStatusCollection> response = TwitterTimeline.HomeTimeline(tokens, new TimelineOptions() { Page = 4, Count = 20 });
+            TwitterResponse<TwitterStatusCollection> response = TwitterTimeline.HomeTimeline(tokens, new TimelineOptions() { Page = 1, Count = 20 });
+            ViewData["error"] = response.ErrorMessage;
 
             int count = 0;
-            foreach (TwitterStatus status in response.ResponseObject)
+            foreach (TwitterStatus status in response.ResponseObject ?? new TwitterStatusCollection())
             {
                 ViewData["text" + count] = status.Text.Replace('\u0023', '\u003D');
                 ViewData["name" + count] = status.User.Name;
@@ -36,28 +37,32 @@ namespace Simple_Twitter_Client.Controllers
 
         public RedirectResult Store(string name, string text, string pic)
         {
-            stored_tweets_dbEntities db = new stored_tweets_dbEntities();
-            tweet t = new tweet();
-            t.tweet_text = text;
-            t.tweet_user_name = name;
-            t.tweet_user_pic = pic;
-            db.AddTotweets(t);
-            db.SaveChanges();
+            using (stored_tweets_dbEntities db = new stored_tweets_dbEntities())
+            {
+                tweet t = new tweet();
+                t.tweet_text = text;
+                t.tweet_user_name = name;
+                t.tweet_user_pic = pic;
+                db.AddTotweets(t);
+                db.SaveChanges();
+            }
 
             return Redirect("/Home/index");
         }
 
         public ActionResult StoredTweets()
         {
-            stored_tweets_dbEntities db = new stored_tweets_dbEntities();
-            int count = db.tweets.ToList().Count;
-            for (int i = 0; i < count; i++)
+            using (stored_tweets_dbEntities db = new stored_tweets_dbEntities())
             {
-                ViewData["user_name" + i] = db.tweets.ToList()[i].tweet_user_name;
-                ViewData["user_pic" + i] = db.tweets.ToList()[i].tweet_user_pic;
-                ViewData["text" + i] = db.tweets.ToList()[i].tweet_text;     
+                int count = db.tweets.ToList().Count;
+                for (int i = 0; i < count; i++)
+                {
+                    ViewData["user_name" + i] = db.tweets.ToList()[i].tweet_user_name;
+                    ViewData["user_pic" + i] = db.tweets.ToList()[i].tweet_user_pic;
+                    ViewData["text" + i] = db.tweets.ToList()[i].tweet_text;     
+                }
+                ViewData["count"] = count;
             }
-            ViewData["count"] = count;
 
             return View();
         }
@@ -72,6 +77,7 @@ namespace Simple_Twitter_Client.Controllers
             return tokens;
         }
 
+        [HttpPost, ValidateAntiForgeryToken]
         public ActionResult tweet(string status)
         {
             OAuthTokens tokens = OAuth();

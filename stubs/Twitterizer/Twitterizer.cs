@@ -16,6 +16,7 @@ namespace Twitterizer
     public class TwitterResponse<T>
     {
         public T ResponseObject { get; set; }
+        public string ErrorMessage { get; set; }
     }
 
     public class TwitterUser
