@@ -1,5 +1,4 @@
 using System.Web;
-using System.Web.Security;
 using System.Web.Routing;
 using System.Web.Mvc;
 

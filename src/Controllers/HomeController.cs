@@ -2,10 +2,6 @@ using System;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
-using System.Web.Security;
-using System.Web.UI;
-using System.Web.UI.HtmlControls;
-using System.Xml.XPath;
 using Twitterizer;
 using Simple_Twitter_Client.Models;
 
