@@ -77,7 +77,7 @@ namespace Simple_Twitter_Client.Controllers
         public ActionResult tweet(string status)
         {
             OAuthTokens tokens = OAuth();
-            TwitterResponse<TwitterStatus> response = TwitterStatus.Update(tokens, status);
+            TwitterStatus.Update(tokens, status);
             return Redirect("/Home/index");            
         }
     }

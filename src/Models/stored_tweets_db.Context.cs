@@ -9,7 +9,7 @@ namespace Simple_Twitter_Client.Models
     
         public stored_tweets_dbEntities()
             : base("name=stored_tweets_dbEntities", "stored_tweets_dbEntities")
-        {;
+        {
             this.ContextOptions.LazyLoadingEnabled = true;
         }
 
