@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
@@ -50,12 +51,13 @@ namespace Simple_Twitter_Client.Controllers
         {
             using (stored_tweets_dbEntities db = new stored_tweets_dbEntities())
             {
-                int count = db.tweets.ToList().Count;
+                List<tweet> tweets = db.tweets.ToList();
+                int count = tweets.Count;
                 for (int i = 0; i < count; i++)
                 {
-                    ViewData["user_name" + i] = db.tweets.ToList()[i].tweet_user_name;
-                    ViewData["user_pic" + i] = db.tweets.ToList()[i].tweet_user_pic;
-                    ViewData["text" + i] = db.tweets.ToList()[i].tweet_text;     
+                    ViewData["user_name" + i] = tweets[i].tweet_user_name;
+                    ViewData["user_pic" + i] = tweets[i].tweet_user_pic;
+                    ViewData["text" + i] = tweets[i].tweet_text;     
                 }
                 ViewData["count"] = count;
             }
